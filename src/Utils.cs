@@ -1,0 +1,49 @@
+using SFML.Audio;
+using SFML.Graphics;
+
+namespace crystalnet{
+    public class Utils{
+
+        public static string GetResourcePath(string resourceSlug){
+            // Climbs three levels up from the build output folder to reach the project's Resources
+            // folder.
+            string resourcesDirPath1 = Path.Combine(GameState.BaseDirectory, "..", "..", "..", "Resources");
+            string resourcePath = Path.Combine(resourcesDirPath1, resourceSlug);
+            return resourcePath;
+        }
+
+        public static string GetImagePath(string resourceSlug){
+            // Uses a backslash separator, which only works as a path separator on Windows.
+            return GetResourcePath("Images\\" + resourceSlug);
+        }
+
+        public static string GetAudioPath(string resourceSlug){
+            return GetResourcePath("Audios\\" + resourceSlug);
+        }
+
+        public static Sound GetSound(string resourceSlug){
+            return new Sound(new SoundBuffer(GetAudioPath(resourceSlug)));
+        }
+
+        public static Texture GetTexture(string directorySlug){
+            return new Texture(Utils.GetImagePath(directorySlug));
+        }
+
+        /// <summary>
+        /// Loads every file in the folder, in the order Directory.GetFiles returns them. That order
+        /// is not guaranteed to be sorted, so frame order can vary.
+        /// </summary>
+        public static Texture[] GetTextures(string directorySlug){
+            List<Texture> textureList = new List<Texture>();
+            string textureDirectorysolut = Utils.GetImagePath(directorySlug);
+            string[] textureFiles = Directory.GetFiles(textureDirectorysolut);
+
+            foreach(string textureFile in textureFiles){
+                Texture texture = new Texture(textureFile);
+                textureList.Add(texture);
+            }
+
+            return textureList.ToArray();
+        }
+    }
+}
