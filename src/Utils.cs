@@ -13,12 +13,11 @@ namespace crystalnet{
         }
 
         public static string GetImagePath(string resourceSlug){
-            // Uses a backslash separator, which only works as a path separator on Windows.
-            return GetResourcePath("Images\\" + resourceSlug);
+            return GetResourcePath(Path.Combine("Images", resourceSlug));
         }
 
         public static string GetAudioPath(string resourceSlug){
-            return GetResourcePath("Audios\\" + resourceSlug);
+            return GetResourcePath(Path.Combine("Audios", resourceSlug));
         }
 
         public static Sound GetSound(string resourceSlug){
@@ -30,13 +29,13 @@ namespace crystalnet{
         }
 
         /// <summary>
-        /// Loads every file in the folder, in the order Directory.GetFiles returns them. That order
-        /// is not guaranteed to be sorted, so frame order can vary.
+        /// Loads every file in the folder, in name order.
         /// </summary>
         public static Texture[] GetTextures(string directorySlug){
             List<Texture> textureList = new List<Texture>();
             string textureDirectorysolut = Utils.GetImagePath(directorySlug);
             string[] textureFiles = Directory.GetFiles(textureDirectorysolut);
+            Array.Sort(textureFiles, StringComparer.Ordinal);
 
             foreach(string textureFile in textureFiles){
                 Texture texture = new Texture(textureFile);
