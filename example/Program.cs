@@ -31,7 +31,7 @@ namespace crystalnet.Example{
         }
 
         public override bool HandleCollision(List<BaseComponent> components){
-            return components.Exists(component => component is Boundary && component != this);
+            return components.Exists(component => component is Boundary);
         }
     }
 
