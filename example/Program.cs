@@ -45,9 +45,10 @@ namespace crystalnet.Example{
                 new IActor[]{ new AnimateActor(Utils.GetTextures("walk"), 8), new InanimateActor(Utils.GetTexture("idle.png")) },
                 new string[]{ "walk", "idle" }
             ));
+            InanimateActor crate = new InanimateActor(Utils.GetTexture("crate.png"));
             GameState.ComponentQueue.Enqueue(player);
-            GameState.ComponentQueue.Enqueue(new Prop(700, 520, new InanimateActor(Utils.GetTexture("crate.png"))));
-            GameState.ComponentQueue.Enqueue(new Prop(1500, 520, new InanimateActor(Utils.GetTexture("crate.png"))));
+            GameState.ComponentQueue.Enqueue(new Prop(700, 520, crate));
+            GameState.ComponentQueue.Enqueue(new Prop(1500, 520, crate));
             GameState.ComponentQueue.Enqueue(new Prop(2400, 300, new InanimateActor(Utils.GetTexture("wall.png"))));
             GameState.ComponentQueue.Enqueue(new Boundary(2400, 0, 40, GameState.GameCamera.CanvasHeight));
 
