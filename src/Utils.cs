@@ -7,9 +7,8 @@ namespace crystalnet{
         public static string GetResourcePath(string resourceSlug){
             // Climbs three levels up from the build output folder to reach the project's Resources
             // folder.
-            string resourcesDirPath1 = Path.Combine(GameState.BaseDirectory, "..", "..", "..", "Resources");
-            string resourcePath = Path.Combine(resourcesDirPath1, resourceSlug);
-            return resourcePath;
+            string resourcesDirPath = Path.Combine(GameState.BaseDirectory, "..", "..", "..", "Resources");
+            return Path.Combine(resourcesDirPath, resourceSlug);
         }
 
         public static string GetImagePath(string resourceSlug){
@@ -33,8 +32,8 @@ namespace crystalnet{
         /// </summary>
         public static Texture[] GetTextures(string directorySlug){
             List<Texture> textureList = new List<Texture>();
-            string textureDirectorysolut = Utils.GetImagePath(directorySlug);
-            string[] textureFiles = Directory.GetFiles(textureDirectorysolut);
+            string textureDirectoryPath = Utils.GetImagePath(directorySlug);
+            string[] textureFiles = Directory.GetFiles(textureDirectoryPath);
             Array.Sort(textureFiles, StringComparer.Ordinal);
 
             foreach(string textureFile in textureFiles){
