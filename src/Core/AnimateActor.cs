@@ -12,10 +12,10 @@ public class AnimateActor: IActor
     private Texture[] Textures;
     private int Speed;
     private int SpeedCounter;
-    public AnimateActor(Texture[] textures, int SpeedController){
+    public AnimateActor(Texture[] textures, int speed){
         CurrentTexture = 0;
         Textures = textures;
-        Speed = SpeedController;
+        Speed = speed;
     }
 
     public void Update(){
