@@ -114,8 +114,6 @@ namespace crystalnet.Core{
         public override void Update(){
             this.Actor.Update();
             this.SetTexture();
-
-            this.Sprite.Texture = Actor.GetCurrentTexture();
         }
 
         public virtual void Render(RenderWindow renderWindow){
