@@ -100,11 +100,7 @@ namespace crystalnet.Core{
                             entityY < cameraEndY &&
                             entityEndY > cameraY;
 
-
-            if(intersects){
-                return true;
-            }
-            return false;
+            return intersects;
         }       
 
     }
